@@ -13,14 +13,16 @@ namespace _ralroRo
 		public static Image GetUnBackZoomImage(System.Drawing.Size imagesize,string ImgPath)
 		{
 
-return null;
+using Image image = Image.FromFile(ImgPath);
+return GetUnBackZoomImage(imagesize, image);
 }
 
 
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static Image GetUnBackZoomImage(System.Drawing.Size imagesize,Image Myimage)
 {
-return null;
+double ratio = Math.Min((double)imagesize.Width / Myimage.Width, (double)imagesize.Height / Myimage.Height);
+return new Bitmap(Myimage, (int)Math.Round(Myimage.Width * ratio), (int)Math.Round(Myimage.Height * ratio));
 }
 #endregion
 //获得有白色边图片处理
@@ -29,13 +31,19 @@ return null;
 public static System.Drawing.Image GetHaveBackReduImage(System.Drawing.Size Mysize,System.Drawing.Image Myimage,System.Drawing.Color BackColor)
 {
 
-return null;
+using Image zoom = GetUnBackZoomImage(Mysize, Myimage);
+Bitmap back = new Bitmap(Mysize.Width, Mysize.Height);
+using Graphics graphics = Graphics.FromImage(back);
+graphics.Clear(BackColor);
+graphics.DrawImage(zoom, (Mysize.Width - zoom.Width) / 2, (Mysize.Height - zoom.Height) / 2, zoom.Width, zoom.Height);
+return back;
 } //get have back
 
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static Image GetHaveBackReduImage(System.Drawing.Size Mysize,string filepath,System.Drawing.Color BackColor)
 {
-return null;
+using Image image = Image.FromFile(filepath);
+return GetHaveBackReduImage(Mysize, image, BackColor);
 } //get have back
 #endregion
 
@@ -47,11 +55,14 @@ return null;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void SaveJpeg(string filepath, Image savingImage)
 		{
+			savingImage.Save(filepath, ImageFormat.Jpeg);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void SaveJpeg(string filepath,Image savingImage,long imageQu)
 		{
+			using FileStream stream = File.Create(filepath);
+			SaveJpeg(stream, savingImage, imageQu);
 		}
 
 		//get thumbnail
@@ -63,7 +74,7 @@ return null;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static Image GetOrigThumbImage(Image pageimage)
 		{
-			return null;
+			return pageimage.GetThumbnailImage(pageimage.Width, pageimage.Height, null, IntPtr.Zero);
 		}
 
 		/// <summary>
@@ -74,7 +85,12 @@ return null;
 		/// <param name="imageQu"></param>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void SaveJpeg(Stream filestream,Image savingImage,long imageQu)
-		{}
+		{
+			ImageCodecInfo jpeg = Array.Find(ImageCodecInfo.GetImageEncoders(), codec => codec.MimeType == "image/jpeg");
+			EncoderParameters parameters = new EncoderParameters(1);
+			parameters.Param[0] = new EncoderParameter(Encoder.Quality, imageQu);
+			savingImage.Save(filestream, jpeg, parameters);
+		}
 		
 
 
@@ -86,7 +102,9 @@ return null;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool IsPicture(string Revfile)
 		{
-			return true;
+			using FileStream stream = File.OpenRead(Revfile);
+			byte[] head = new byte[2];
+			return stream.Read(head, 0, 2) == 2 && (head[0], head[1]) is (255, 216) or (71, 73) or (66, 77) or (137, 80);
 		}//-is picture
 	}
 }
